@@ -58,6 +58,7 @@ namespace krona
             string msg = null;
             Utilities.kingdomsFoundInOtuTxtFile.Clear();
             Utilities.sampleIdOrGroupNameToWorksheet.Clear();
+            Utilities.groupNameToTotalFrequenciesForAnOtu.Clear();
 
             if (string.IsNullOrEmpty(txtBox_numberOfBlanks.Text)) {
                 msg = "Must type the # of blanks between taxonomy column and first frequency column  " + Environment.NewLine;
@@ -322,7 +323,7 @@ namespace krona
                 Stream myStream = myAssembly.GetManifestResourceStream("krona." + "Krona" + ".xlsm");
                 StreamReader myFileReader = new StreamReader(myStream);
                 System.IO.FileStream fs = new
-                System.IO.FileStream(exeFile.Directory.FullName + "\\" + "Krona" + ".xlsm", System.IO.FileMode.Create); int b = myStream.ReadByte();
+                System.IO.FileStream(Path.Combine(exeFile.Directory.FullName, "Krona" + ".xlsm"), System.IO.FileMode.Create); int b = myStream.ReadByte();
 
                 while (b != -1)
                 {
@@ -330,7 +331,7 @@ namespace krona
                     b = myStream.ReadByte();
                 }
                 fs.Close();
-                excelFile = new FileInfo(exeFile.Directory.FullName + "\\" + "Krona" + ".xlsm");
+                excelFile = new FileInfo(Path.Combine(exeFile.Directory.FullName, "Krona" + ".xlsm"));
             }
             return excelFile;
         }
@@ -396,7 +397,7 @@ namespace krona
 				var dirFasqQual = akDir.Parent.GetDirectories("fasta-qual-mapping-files")[0];
 				var fiMapping2 = dirFasqQual.GetFiles("*mapping2.txt")[0];
 
-                string newVariable2MapFileName = string.Format("{0}\\{1}-variable-mapping2.txt", akDir.FullName, ProjectName);
+                string newVariable2MapFileName = Path.Combine(akDir.FullName, ProjectName + "-variable-mapping2.txt");
 
                 var sr = new StreamReader(fiMapping2.FullName);
                 var sw = new StreamWriter(newVariable2MapFileName);

@@ -11,7 +11,7 @@ namespace Microsoft.Office.Interop.Excel
   public interface Range
   {
     [IndexerName("_Default")]
-    object this[[In, Optional, MarshalAs(UnmanagedType.Struct)] object RowIndex, [In, Optional, MarshalAs(UnmanagedType.Struct)] object ColumnIndex]
+    dynamic this[[In, Optional, MarshalAs(UnmanagedType.Struct)] object RowIndex, [In, Optional, MarshalAs(UnmanagedType.Struct)] object ColumnIndex]
     {
       [MethodImpl(MethodImplOptions.PreserveSig)]
       [DispId(0)]
