@@ -71,8 +71,13 @@ namespace Microsoft.Office.Interop.Excel
 
     public dynamic this[object RowIndex, object ColumnIndex]
     {
-      get { return new CellRange(sheet, row + (int)RowIndex - 1, column + (int)ColumnIndex - 1); }
-      set { new CellRange(sheet, row + (int)RowIndex - 1, column + (int)ColumnIndex - 1).Value = value; }
+      get { return Cell(RowIndex, ColumnIndex); }
+      set { Cell(RowIndex, ColumnIndex).Value = value; }
+    }
+
+    private CellRange Cell(object RowIndex, object ColumnIndex)
+    {
+      return new CellRange(sheet, row + (int)RowIndex - 1, column + (int)ColumnIndex - 1);
     }
 
     public object get_Value(object RangeValueDataType)
