@@ -103,6 +103,7 @@ namespace krona
 					true, false, false);
 			} catch (Exception ex) {
 				MessageBox.Show(ex.Message);
+				excelApplication.Quit();
 				return;
 			}
 
@@ -115,6 +116,8 @@ namespace krona
 			if (actualKronaWorkSheet != "Krona") {
 				msg = string.Format("The workbook {0} must have exactly one worksheet{1}named {2}", kronaGeneratedExcelFilename, Environment.NewLine, "Krona");
 				MessageBox.Show(msg);
+				kronaWorkBook.Close(false, Missing.Value, Missing.Value);
+				excelApplication.Quit();
 				return;
 			}
 
@@ -122,6 +125,8 @@ namespace krona
 				msg = "Must browse for an OTU.txt file " + Environment.NewLine;
 				textBox_Kingdoms.Text = msg;
 				MessageBox.Show(msg);
+				kronaWorkBook.Close(false, Missing.Value, Missing.Value);
+				excelApplication.Quit();
 				return;
 			}
 
@@ -130,6 +135,8 @@ namespace krona
 				msg = string.Format("File {0}{1}does NOT exist.", otuFileName, Environment.NewLine);
 				textBox_Kingdoms.Text = msg;
 				MessageBox.Show(msg);
+				kronaWorkBook.Close(false, Missing.Value, Missing.Value);
+				excelApplication.Quit();
 				return;
 			}
 
@@ -142,6 +149,8 @@ namespace krona
                     textBox_Kingdoms.Text = msg;
                     DialogResult dialogResult = MessageBox.Show(msg + " Is this OK?", "Confirmation", MessageBoxButtons.YesNoCancel);
                     if (dialogResult != DialogResult.Yes) {
+                        kronaWorkBook.Close(false, Missing.Value, Missing.Value);
+                        excelApplication.Quit();
                         return;
                     }
                 } else {
@@ -154,6 +163,8 @@ namespace krona
 				sr = new StreamReader(otuFileName);
 			} catch (Exception ex) {
 				MessageBox.Show(ex.Message);
+				kronaWorkBook.Close(false, Missing.Value, Missing.Value);
+				excelApplication.Quit();
 				return;
 			}
 
@@ -175,6 +186,9 @@ namespace krona
 				msg = "Error creating worksheets for sampleIds or for groups... quitting " + Environment.NewLine;
 				textBox_Kingdoms.Text = msg;
 				MessageBox.Show(msg);
+				sr.Close();
+				kronaWorkBook.Close(false, Missing.Value, Missing.Value);
+				excelApplication.Quit();
 				return;
 			}
 
@@ -320,17 +334,22 @@ namespace krona
             {
                 Assembly myAssembly;
                 myAssembly = Assembly.GetExecutingAssembly();
-                Stream myStream = myAssembly.GetManifestResourceStream("krona." + "Krona" + ".xlsm");
-                StreamReader myFileReader = new StreamReader(myStream);
-                System.IO.FileStream fs = new
-                System.IO.FileStream(Path.Combine(exeFile.Directory.FullName, "Krona" + ".xlsm"), System.IO.FileMode.Create); int b = myStream.ReadByte();
-
-                while (b != -1)
+                using (Stream myStream = myAssembly.GetManifestResourceStream("krona." + "Krona" + ".xlsm"))
                 {
-                    fs.WriteByte((byte)b);
-                    b = myStream.ReadByte();
+                    StreamReader myFileReader = new StreamReader(myStream);
+                    using (System.IO.FileStream fs = new
+                    System.IO.FileStream(Path.Combine(exeFile.Directory.FullName, "Krona" + ".xlsm"), System.IO.FileMode.Create))
+                    {
+                        int b = myStream.ReadByte();
+
+                        while (b != -1)
+                        {
+                            fs.WriteByte((byte)b);
+                            b = myStream.ReadByte();
+                        }
+                        fs.Close();
+                    }
                 }
-                fs.Close();
                 excelFile = new FileInfo(Path.Combine(exeFile.Directory.FullName, "Krona" + ".xlsm"));
             }
             return excelFile;
@@ -342,9 +361,9 @@ namespace krona
             Assembly myAssembly = Assembly.GetExecutingAssembly();
             //krona is folder with embedded resource, and Krona.xls is that resource
             Stream myStream = myAssembly.GetManifestResourceStream("krona." + "Krona" + ".xls");
-            StreamReader myFileReader = new StreamReader(myStream);
+            BinaryReader myFileReader = new BinaryReader(myStream);
 
-            byte[] bytes = Encoding.UTF8.GetBytes(myFileReader.ReadToEnd().ToCharArray());
+            byte[] bytes = myFileReader.ReadBytes((int)myStream.Length);
             File.WriteAllBytes(tmpPath, bytes);
 
             var excelApplication = new Excel.Application();
@@ -392,15 +411,18 @@ namespace krona
         private bool CreateVariableMapping2txtFile(string dirName, string ProjectName)
         {
             bool isOk = false;
+            StreamReader sr = null;
+            StreamWriter sw = null;
+            string newVariable2MapFileName = null;
             try {
                 var akDir = new DirectoryInfo(dirName);
 				var dirFasqQual = akDir.Parent.GetDirectories("fasta-qual-mapping-files")[0];
 				var fiMapping2 = dirFasqQual.GetFiles("*mapping2.txt")[0];
 
-                string newVariable2MapFileName = Path.Combine(akDir.FullName, ProjectName + "-variable-mapping2.txt");
+                newVariable2MapFileName = Path.Combine(akDir.FullName, ProjectName + "-variable-mapping2.txt");
 
-                var sr = new StreamReader(fiMapping2.FullName);
-                var sw = new StreamWriter(newVariable2MapFileName);
+                sr = new StreamReader(fiMapping2.FullName);
+                sw = new StreamWriter(newVariable2MapFileName);
                 string line = null;
                 var lineColumns = new string[7];
 
@@ -419,6 +441,12 @@ namespace krona
                 variable_mappingPath = newVariable2MapFileName;
                 isOk = true;
             } catch (Exception) {
+                if (sr != null) sr.Close();
+                if (sw != null) {
+                    //a partly written file must not be read later as the project's mapping file
+                    sw.Close();
+                    File.Delete(newVariable2MapFileName);
+                }
             }
             return isOk;
         }
@@ -456,51 +484,57 @@ namespace krona
             DataTable dt = new DataTable(tablename);
             bool IsFirst = false;
 
-            StreamReader Reader = new StreamReader(TabFile);
-            while (!Reader.EndOfStream)
+            using (StreamReader Reader = new StreamReader(TabFile))
             {
-                string line = string.Empty;
-
-                if (IsFirst == false)
+                while (!Reader.EndOfStream)
                 {
-                    if (useHeader)
+                    string line = string.Empty;
+
+                    if (IsFirst == false)
                     {
-                        line = Reader.ReadLine();
-                        string[] headers = line.TrimEnd('\t').Split('\t');
-                        foreach (string header in headers)
+                        if (useHeader)
                         {
-                            dt.Columns.Add(header);
+                            line = Reader.ReadLine();
+                            string[] headers = line.TrimEnd('\t').Split('\t');
+                            foreach (string header in headers)
+                            {
+                                dt.Columns.Add(header);
+                            }
                         }
+                        else
+                        {
+                            foreach (string filed in fields)
+                            {
+                                dt.Columns.Add(filed);
+                            }
+                        }
+                        IsFirst = true;
+                        continue;
                     }
-                    else
+
+                    line = Reader.ReadLine().TrimEnd('\t');
+                    if (string.IsNullOrEmpty(line))
+                        continue;
+
+                    var items = line.Split('\t').ToList();
+
+                    var index = 0;
+                    while (dt.Columns.Count < items.Count)
                     {
-                        foreach (string filed in fields)
-                        {
-                            dt.Columns.Add(filed);
-                        }
+                        dt.Columns.Add();
                     }
-                    IsFirst = true;
-                    continue;
+                    DataRow dr = dt.NewRow();
+                    foreach (string item in items)
+                    {
+                        dr[index] = item;
+                        index += 1;
+                    }
+
+                    dt.Rows.Add(dr);
                 }
-
-                line = Reader.ReadLine().TrimEnd('\t');
-                if (string.IsNullOrEmpty(line))
-                    continue;
-
-                var items = line.Split('\t').ToList();
-
-                var index = 0;
-                DataRow dr = dt.NewRow();
-                foreach (string item in items)
-                {
-                    dr[index] = item;
-                    index += 1;
-                }
-
-                dt.Rows.Add(dr);
+                Reader.Close();
+                Reader.Dispose();
             }
-            Reader.Close();
-            Reader.Dispose();
 
             return dt;
         }

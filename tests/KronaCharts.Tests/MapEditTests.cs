@@ -66,6 +66,26 @@ namespace KronaCharts.Tests
         }
 
         [Fact]
+        public void AnEditEndedInTheNewRowLeavesTheOtherRowsAsTheyWere()
+        {
+            // the grid's own end of an edit in the new row's Groups cell (Mono's grid fails when it adds that row itself)
+            EditMapping(grid => typeof(DataGridView).GetMethod("OnCellEndEdit", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.Columns["Groups"].Index, grid.NewRowIndex) }), "btnMapUpdate");
+
+            Assert.Equal(new[] { MappingHeader, "S1\tAAA\tGT\tB1\tG1\tProj\tone", "S2\tCCC\tGT\tB2\tG2\tProj\ttwo" }, File.ReadAllLines(mappingFile));
+        }
+
+        [Fact]
+        public void ALineWithMoreFieldsThanTheHeaderKeepsThemInANewColumn()
+        {
+            MappingFile("S1\tAAA\tGT\tB1\tG1\tProj\tone\textra", "S2\tCCC\tGT\tB2\tG2\tProj\ttwo");
+
+            EditMapping(grid => Type(grid, 1, "G3"), "btnMapUpdate");
+
+            Assert.Equal(new[] { MappingHeader + "\tColumn1", "S1\tAAA\tGT\tB1\tG1\tProj\tone\textra", "S2\tCCC\tGT\tB2\tG3\tProj\ttwo\t" }, File.ReadAllLines(mappingFile));
+        }
+
+        [Fact]
         public void CancelLeavesTheFileAsItWas()
         {
             string before = File.ReadAllText(mappingFile);

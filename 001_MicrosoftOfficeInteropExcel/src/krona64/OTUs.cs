@@ -191,6 +191,7 @@ namespace krona
                     {
                         MessageBox.Show("Error: Cannot continue: BarcodeName appears after ProjectName in "
                             + variableMappingTextFileName);
+                        sReader.Close();
                         return false;
                     }
                     Utilities._numberOfGroupsInVariableMapping2TxtFile = Utilities._projectnameIndex - Utilities._barcodenameIndex - 1;
@@ -199,6 +200,7 @@ namespace krona
                         MessageBox.Show("Error: Cannot continue: Non-positive number of groups: "
                             + Utilities._numberOfGroupsInVariableMapping2TxtFile + " in "
                             + variableMappingTextFileName);
+                        sReader.Close();
                         return false;
                     }
                     Utilities._mappingTextDictionary.Add("Groups", line);
@@ -218,6 +220,14 @@ namespace krona
 
 
 
+                        sReader.Close();
+                        return false;
+                    }
+                    if (Utilities._mappingTextDictionary.ContainsKey(pOfLine[0]))
+                    {
+                        MessageBox.Show("Error: Cannot continue: Sample ID " + pOfLine[0] + " appears on more than one line in "
+                            + variableMappingTextFileName);
+                        sReader.Close();
                         return false;
                     }
                     Utilities._mappingTextDictionary.Add(pOfLine[0], line);

@@ -116,6 +116,7 @@ namespace krona
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+                oAppKronaMacrofile.Quit();
                 return;
             }
 
@@ -133,6 +134,8 @@ namespace krona
                 msg = string.Format("The workbook {0} must have exactly one worksheet{1}named {2}"
                                     , localExcelKronaMacrofilePath, Environment.NewLine, Utilities._WorkSheetKrona);
                 MessageBox.Show(msg);
+                workBookKronaWithMacro.Close(false, Type.Missing, Type.Missing);
+                oAppKronaMacrofile.Quit();
                 return;
             }
 
@@ -141,6 +144,8 @@ namespace krona
                 msg = "Must browse for an OTU.txt file " + Environment.NewLine;
                 textBox_Kingdoms.Text = msg;
                 MessageBox.Show(msg);
+                workBookKronaWithMacro.Close(false, Type.Missing, Type.Missing);
+                oAppKronaMacrofile.Quit();
                 return;
             }
 
@@ -151,6 +156,8 @@ namespace krona
                 msg = string.Format("File {0}{1}does NOT exist.", inFile, Environment.NewLine);
                 textBox_Kingdoms.Text = msg;
                 MessageBox.Show(msg);
+                workBookKronaWithMacro.Close(false, Type.Missing, Type.Missing);
+                oAppKronaMacrofile.Quit();
                 return;
             }
 				
@@ -169,7 +176,12 @@ namespace krona
 
                     DialogResult confirmDialogResult = MessageBox.Show(msg + " Is this OK?", "Confirmation", MessageBoxButtons.YesNoCancel);
 
-                    if (confirmDialogResult != System.Windows.Forms.DialogResult.Yes) return;
+                    if (confirmDialogResult != System.Windows.Forms.DialogResult.Yes)
+                    {
+                        workBookKronaWithMacro.Close(false, Type.Missing, Type.Missing);
+                        oAppKronaMacrofile.Quit();
+                        return;
+                    }
 
                 }
                 else
@@ -192,6 +204,8 @@ namespace krona
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+                workBookKronaWithMacro.Close(false, Type.Missing, Type.Missing);
+                oAppKronaMacrofile.Quit();
                 return;
             }
 
@@ -214,6 +228,9 @@ namespace krona
                     msg = "Error creating worksheets for sampleIds or for groups... quitting " + Environment.NewLine;
                     textBox_Kingdoms.Text = msg;
                     MessageBox.Show(msg);
+                    sr.Close();
+                    workBookKronaWithMacro.Close(false, Type.Missing, Type.Missing);
+                    oAppKronaMacrofile.Quit();
                     return;
                 }
 					
@@ -396,16 +413,20 @@ private FileInfo CopyEmbeddedExcelFile()
             {
             //EXTRACTING EMBEDDED RESOURCE OUTPUTTING FILE TO EXE DIRECTORY
                 Assembly myAssembly = Assembly.GetExecutingAssembly();
-                Stream myStream = myAssembly.GetManifestResourceStream(@"krona.Krona.xlsm");
-                StreamReader streamReader = new StreamReader(myStream);
-                var outputStream = new FileStream((myAppFilePath.Directory.FullName + "\\" + "Krona.xlsm"), FileMode.Create);
-                int data = myStream.ReadByte();
-                while (data != -1)
+                using (Stream myStream = myAssembly.GetManifestResourceStream(@"krona.Krona.xlsm"))
                 {
-                    outputStream.WriteByte((byte)data);  //Write for each byte
-                data = myStream.ReadByte();
-                }//while
-                outputStream.Close();
+                    StreamReader streamReader = new StreamReader(myStream);
+                    using (var outputStream = new FileStream((myAppFilePath.Directory.FullName + "\\" + "Krona.xlsm"), FileMode.Create))
+                    {
+                        int data = myStream.ReadByte();
+                        while (data != -1)
+                        {
+                            outputStream.WriteByte((byte)data);  //Write for each byte
+                        data = myStream.ReadByte();
+                        }//while
+                        outputStream.Close();
+                    }
+                }
                 locationOfKronaFile = new FileInfo(myAppFilePath.Directory.FullName + "\\" + "Krona.xlsm");
             }//if
             return (locationOfKronaFile);
@@ -416,8 +437,8 @@ private Excel.Workbook GetEmbeddedExcelFile()
             string void_TemporaryName = System.IO.Path.GetTempFileName();
             Assembly myAssembly = Assembly.GetExecutingAssembly();
             Stream myStream2 = myAssembly.GetManifestResourceStream(@"krona.Krona.xls");
-            StreamReader streamReader = new StreamReader(myStream2);
-            byte[] bytes = Encoding.UTF8.GetBytes(streamReader.ReadToEnd().ToCharArray());
+            BinaryReader streamReader = new BinaryReader(myStream2);
+            byte[] bytes = streamReader.ReadBytes((int)myStream2.Length);
             System.IO.File.WriteAllBytes(void_TemporaryName, bytes);
             Excel.Application myExcelApplicationFile = new Excel.Application();
             Excel.Workbook myEmbeddedKronaWorkbook = myExcelApplicationFile.Workbooks.Open(
@@ -476,6 +497,9 @@ private void GetVariable2MappingTxtFile(string dirName, string projectName)
 private bool CreateVariableMapping2txtFile(string dirName, string ProjectName)
             {
                 bool fileSavedSuccessfully = false;
+                StreamReader streamReader = null;
+                StreamWriter streamWriter = null;
+                string varMap = null;
                 try
                 {
                     DirectoryInfo dirInfo = new DirectoryInfo(dirName);
@@ -484,11 +508,11 @@ private bool CreateVariableMapping2txtFile(string dirName, string ProjectName)
 
                     FileInfo fileInfo = dirInfoMapping.GetFiles("*mapping2.txt")[0];//Find mapping2.txt
 
-                string varMap = string.Format(@"{0}\{1}-variable-mapping2.txt", dirInfo.FullName, ProjectName);
+                varMap = string.Format(@"{0}\{1}-variable-mapping2.txt", dirInfo.FullName, ProjectName);
 
 
-                StreamReader streamReader = new StreamReader(fileInfo.FullName);
-                StreamWriter streamWriter = new StreamWriter(varMap);
+                streamReader = new StreamReader(fileInfo.FullName);
+                streamWriter = new StreamWriter(varMap);
 
                 string zeLine = null;
 
@@ -525,7 +549,16 @@ private bool CreateVariableMapping2txtFile(string dirName, string ProjectName)
 
                 fileSavedSuccessfully = true;
                 }
-                catch (Exception ex){}
+                catch (Exception ex)
+                {
+                    if (streamReader != null) streamReader.Close();
+                    if (streamWriter != null)
+                    {
+                        //a partly written file must not be read later as the project's mapping file
+                        streamWriter.Close();
+                        File.Delete(varMap);
+                    }
+                }
 
                 return (fileSavedSuccessfully);
             }
@@ -580,52 +613,58 @@ private DataTable ParseTabFileToDataTable(string TabFile, string tablename, List
             DataTable dt = new DataTable(tablename);
             bool init = false;
 
-            StreamReader sr = new StreamReader(TabFile);
-            while (!sr.EndOfStream)
+            using (StreamReader sr = new StreamReader(TabFile))
             {
-                string str;
-                if (!init)
+                while (!sr.EndOfStream)
                 {
-                    if (useHeader)
+                    string str;
+                    if (!init)
                     {
-                        str = sr.ReadLine();
-                        string[] headerWords = str.TrimEnd(new char[] { '\t' }).Split(new char[] { '\t' });
-                        foreach (string headerWord in headerWords)
+                        if (useHeader)
                         {
-                            dt.Columns.Add(headerWord);
+                            str = sr.ReadLine();
+                            string[] headerWords = str.TrimEnd(new char[] { '\t' }).Split(new char[] { '\t' });
+                            foreach (string headerWord in headerWords)
+                            {
+                                dt.Columns.Add(headerWord);
+                            }
                         }
+                        else
+                        {
+                            foreach (string f in fields)
+                            {
+                                dt.Columns.Add(f);
+                            } 
+                        }
+                        init = true;
                     }
                     else
                     {
-                        foreach (string f in fields)
-                        {
-                            dt.Columns.Add(f);
-                        } 
-                    }
-                    init = true;
-                }
-                else
-                {
-                str = sr.ReadLine().TrimEnd(new char[] { '\t' }); 
+                    str = sr.ReadLine().TrimEnd(new char[] { '\t' }); 
 
-                if (!string.IsNullOrEmpty(str))
-                {
-                    List<string> fieldsinrow = str.Split(new char[] { '\t' }).ToList();
-
-                    int i = 0;
-                    DataRow dr = dt.NewRow();
-                    foreach (string field in fieldsinrow)
+                    if (!string.IsNullOrEmpty(str))
                     {
-                        dr[i] = field;
-                        i++;
-                    }//foreach
-                    dt.Rows.Add(dr);
-                }//if  (!string.IsNullOrEmpty(str))
-                }
-            }//while (!sr.EndOfStream)
+                        List<string> fieldsinrow = str.Split(new char[] { '\t' }).ToList();
 
-            sr.Close();
-            sr.Dispose();
+                        int i = 0;
+                        while (dt.Columns.Count < fieldsinrow.Count)
+                        {
+                            dt.Columns.Add();
+                        }
+                        DataRow dr = dt.NewRow();
+                        foreach (string field in fieldsinrow)
+                        {
+                            dr[i] = field;
+                            i++;
+                        }//foreach
+                        dt.Rows.Add(dr);
+                    }//if  (!string.IsNullOrEmpty(str))
+                    }
+                }//while (!sr.EndOfStream)
+
+                sr.Close();
+                sr.Dispose();
+            }
             return (dt);
         }//private void ParseTabFileToDataTable( string TabFile)
 

@@ -30,44 +30,48 @@ namespace krona
             var dt = new DataTable(tablename);
 
             bool HeaderHandled = false;
-            var f = new StreamReader(TabFile);
-            while (!f.EndOfStream)
+            using (var f = new StreamReader(TabFile))
             {
-                if (HeaderHandled == false)
+                while (!f.EndOfStream)
                 {
-                    if (useHeader == false)
+                    if (HeaderHandled == false)
                     {
-                        foreach (var field in fields)
-                            dt.Columns.Add(field);
+                        if (useHeader == false)
+                        {
+                            foreach (var field in fields)
+                                dt.Columns.Add(field);
+                        }
+                        else
+                        {
+                            var header = f.ReadLine();
+                            header = header.TrimEnd(new char[] { '\t' });
+                            foreach (var field in header.Split(new char[] { '\t' }))
+                                dt.Columns.Add(field);
+                        }
+                        HeaderHandled = true;
                     }
                     else
                     {
-                        var header = f.ReadLine();
-                        header = header.TrimEnd(new char[] { '\t' });
-                        foreach (var field in header.Split(new char[] { '\t' }))
-                            dt.Columns.Add(field);
+                        var line = f.ReadLine();
+                        line = line.TrimEnd(new char[] { '\t' });
+                        if (line == "")
+                            continue;
+                        var lineItems = line.Split(new char[] { '\t' }).ToList();
+                        int j = 0;
+                        while (dt.Columns.Count < lineItems.Count)
+                            dt.Columns.Add();
+                        var newRow = dt.NewRow();
+                        foreach (var l in lineItems)
+                        {
+                            newRow[j] = l;
+                            j++;
+                        }
+                        dt.Rows.Add(newRow);
                     }
-                    HeaderHandled = true;
                 }
-                else
-                {
-                    var line = f.ReadLine();
-                    line = line.TrimEnd(new char[] { '\t' });
-                    if (line == "")
-                        continue;
-                    var lineItems = line.Split(new char[] { '\t' }).ToList();
-                    int j = 0;
-                    var newRow = dt.NewRow();
-                    foreach (var l in lineItems)
-                    {
-                        newRow[j] = l;
-                        j++;
-                    }
-                    dt.Rows.Add(newRow);
-                }
+                f.Close();
+                f.Dispose();
             }
-            f.Close();
-            f.Dispose();
 
             return dt;
         }
@@ -117,11 +121,11 @@ namespace krona
         private void grdMapData_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
             grdMapData.RefreshEdit();
-            string varSampleID = grdMapData["#SampleID", e.RowIndex].Value.ToString();
-            string varGroup = grdMapData["Groups", e.RowIndex].Value.ToString();
+            string varSampleID = Convert.ToString(grdMapData["#SampleID", e.RowIndex].Value);
+            string varGroup = Convert.ToString(grdMapData["Groups", e.RowIndex].Value);
             string sSelect = String.Format("[#SampleID] = '{0}'", varSampleID.Replace("'", "''"));
-            DataRow dr = dtMapping.Select(sSelect)[0];
-            dr["Groups"] = varGroup;
+            foreach (DataRow dr in dtMapping.Select(sSelect))
+                dr["Groups"] = varGroup;
             grdMapData.Refresh();
         }
 
@@ -134,7 +138,9 @@ namespace krona
             switch (tsi.Text)
             {
                 case "Copy":
-                    Clipboard.SetDataObject(grid.GetClipboardContent());
+                    var content = grid.GetClipboardContent();
+                    if (content != null)
+                        Clipboard.SetDataObject(content);
                     return;
                 case "Paste":
                     if (Clipboard.ContainsText())

@@ -29,52 +29,58 @@ namespace krona
         {
             DataTable OutTable = new DataTable(tablename);
             Boolean isFirstLine = false;
-            StreamReader srReader = new StreamReader(TabFile);
-            while (!srReader.EndOfStream)
+            using (StreamReader srReader = new StreamReader(TabFile))
             {
-                String inLine;
-                if (!isFirstLine)
+                while (!srReader.EndOfStream)
                 {
-                    if (useHeader)
+                    String inLine;
+                    if (!isFirstLine)
                     {
-                        //read headers
-                        inLine = srReader.ReadLine();
-                        String[] inFields = inLine.TrimEnd('\t').Split('\t');
-                        foreach (String inField in inFields)
+                        if (useHeader)
                         {
-                            OutTable.Columns.Add(inField);
+                            //read headers
+                            inLine = srReader.ReadLine();
+                            String[] inFields = inLine.TrimEnd('\t').Split('\t');
+                            foreach (String inField in inFields)
+                            {
+                                OutTable.Columns.Add(inField);
+                            }
                         }
+                        else
+                        {
+                            //use fields given in fields
+                            foreach (String fieldname in fields)
+                            {
+                                OutTable.Columns.Add(fieldname);
+                            }
+                        }
+                        isFirstLine = true;
                     }
                     else
                     {
-                        //use fields given in fields
-                        foreach (String fieldname in fields)
+                        inLine = srReader.ReadLine().TrimEnd('\t');
+                        if (!String.IsNullOrEmpty(inLine))
                         {
-                            OutTable.Columns.Add(fieldname);
+                            List<String> inFields = inLine.Split('\t').ToList<String>();
+                            int Index = 0;
+                            while (OutTable.Columns.Count < inFields.Count)
+                            {
+                                OutTable.Columns.Add();
+                            }
+                            DataRow newRow = OutTable.NewRow();
+                            foreach (String inField in inFields)
+                            {
+                                newRow[Index] = inField;
+                                Index++;
+                            }
+                            OutTable.Rows.Add(newRow);
                         }
                     }
-                    isFirstLine = true;
                 }
-                else
-                {
-                    inLine = srReader.ReadLine().TrimEnd('\t');
-                    if (!String.IsNullOrEmpty(inLine))
-                    {
-                        List<String> inFields = inLine.Split('\t').ToList<String>();
-                        int Index = 0;
-                        DataRow newRow = OutTable.NewRow();
-                        foreach (String inField in inFields)
-                        {
-                            newRow[Index] = inField;
-                            Index++;
-                        }
-                        OutTable.Rows.Add(newRow);
-                    }
-                }
-            }
 
-            srReader.Close();
-            srReader.Dispose();
+                srReader.Close();
+                srReader.Dispose();
+            }
 
             return OutTable;
         }
@@ -125,13 +131,15 @@ namespace krona
         {
             grdMapData.RefreshEdit();
 
-            var rowVal1 = grdMapData["#SampleID", e.RowIndex].Value.ToString();
-            var rowVal2 = grdMapData["Groups", e.RowIndex].Value.ToString();
+            var rowVal1 = Convert.ToString(grdMapData["#SampleID", e.RowIndex].Value);
+            var rowVal2 = Convert.ToString(grdMapData["Groups", e.RowIndex].Value);
 
             String strSearch = String.Format("[#SampleID] = '{0}'", rowVal1.Replace("'", "''"));
             DataRow[] dtRows = dtMapping.Select(strSearch);
-            DataRow currentRow = dtRows[0]; 
-            currentRow["Groups"] = rowVal2;
+            foreach (DataRow currentRow in dtRows)
+            {
+                currentRow["Groups"] = rowVal2;
+            }
 
             grdMapData.Refresh();
         }
@@ -152,7 +160,11 @@ namespace krona
             switch (clsItem.Text)
             {
                 case "Copy":
-                    Clipboard.SetDataObject(clsGrid.GetClipboardContent());
+                    DataObject clsContent = clsGrid.GetClipboardContent();
+                    if (clsContent != null)
+                    {
+                        Clipboard.SetDataObject(clsContent);
+                    }
                     break;
                 case "Paste":
                     if (Clipboard.ContainsText())
