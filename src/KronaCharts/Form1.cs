@@ -195,7 +195,7 @@ namespace krona
 			textBox_Kingdoms.AppendText(string.Format("{0}Processing:{1}{0}{0}", Environment.NewLine, otuFileName));
             Utilities.resetTextBoxMultiLineProperty(textBox_Kingdoms, false);
 
-			int k = 0;
+			int numberOfSkippedOtus = 0;
             string percentOfAnalyzedTextFileSoFar;
 			
 			while ((line = sr.ReadLine())!=null) {
@@ -205,18 +205,18 @@ namespace krona
 
                 var splitColumns = line.Split(Utilities._separatorTab, StringSplitOptions.RemoveEmptyEntries);
                 if (splitColumns.Length < 2 || string.IsNullOrEmpty(splitColumns[1])) {
-					k++;
+					numberOfSkippedOtus++;
 					continue;
 				}
                 if (!(splitColumns[1].Contains("_") && splitColumns[1].Contains(";"))) {
-                    k++;
+                    numberOfSkippedOtus++;
                     continue;
                 }
                 string[] allRanks = Utilities.GetAllRanks(splitColumns[0] + " " + Utilities.AppendSemiColonToTaxonomyIfNeeded(splitColumns[1]));
                 string kingdomName = Utilities.GetPartAfterDoubleUnderscoresFromWellDefinedRank(allRanks[1]);
                 if (!Utilities.KingdomNameIsValid(kingdomName)) {
                     MessageBox.Show(kingdomName + " is NOT a valid kingdom Name");
-                    k++;
+                    numberOfSkippedOtus++;
                     continue;
                 }
                 
@@ -224,13 +224,13 @@ namespace krona
 				if (lineLength != nColumnsInFirstLineOfOtuFile) {
 					msg = string.Format("Warning: Line {0}{1}in the file {2}{1}has length {3}{1}MUST HAVE (FIRST LINE HAS) LENGTH {4}", line, Environment.NewLine, otuFileName, lineLength, nColumnsInFirstLineOfOtuFile);
 					MessageBox.Show(msg);
-					k++;
+					numberOfSkippedOtus++;
 					continue;
 				}
 
 				myWorkSheet = OTUs.GetWorkSheetOfKingdom(_myWorkSheets, kingdomName);
-				int kingDomInfoAndCounter = Utilities.kingdomsFoundInOtuTxtFile[kingdomName];
-				int nLineOfKingDom = 6 + kingDomInfoAndCounter;
+				int numberOfOtusInKingdom = Utilities.kingdomsFoundInOtuTxtFile[kingdomName];
+				int nLineOfKingDom = 6 + numberOfOtusInKingdom;
                 string otuId = splitColumns[0];
 				myWorkSheet.Cells[nLineOfKingDom, 1] = otuId;
                 double aggregateFrequency = OTUs.AddFrequenciesOfSampleIds(splitColumns, Utilities.NUMBER_OF_COLUMNS_BEFORE_FREQUENCY_OF_1ST_SAMPLE_ID_AFTER_REMOVING_BLANK_COLUMNS);
@@ -275,11 +275,11 @@ namespace krona
 
             textBox_Kingdoms.AppendText("KINGDOMs:" + Environment.NewLine);
             foreach (var kingDom in Utilities.kingdomsFoundInOtuTxtFile.Keys) {
-                int kingDomInfoAndCounter = Utilities.kingdomsFoundInOtuTxtFile[kingDom];
-                textBox_Kingdoms.AppendText("\tIn worksheet " + kingDom + " " + kingDomInfoAndCounter + " OTUs were inserted" + Environment.NewLine);
+                int numberOfOtusInKingdom = Utilities.kingdomsFoundInOtuTxtFile[kingDom];
+                textBox_Kingdoms.AppendText("\tIn worksheet " + kingDom + " " + numberOfOtusInKingdom + " OTUs were inserted" + Environment.NewLine);
             }
-            if (k > 0) {
-                textBox_Kingdoms.AppendText("\t" + k + " OTUs were skipped");
+            if (numberOfSkippedOtus > 0) {
+                textBox_Kingdoms.AppendText("\t" + numberOfSkippedOtus + " OTUs were skipped");
             }
 
 
@@ -385,13 +385,13 @@ namespace krona
 
         private void GetVariable2MappingTxtFile(string dirName, string projectName)
         {
-            string variable2MappintTextFile = projectName + "-variable-mapping2.txt";
-            string pathName = Path.Combine(dirName, variable2MappintTextFile);
+            string variable2MappingTextFile = projectName + "-variable-mapping2.txt";
+            string pathName = Path.Combine(dirName, variable2MappingTextFile);
             variable_mappingPath = pathName;
             bool isOk = true;
             if (!File.Exists(pathName)) {
-                variable2MappintTextFile = projectName + "-variable-mapping2.txt";
-                pathName = Path.Combine(dirName, variable2MappintTextFile);
+                variable2MappingTextFile = projectName + "-variable-mapping2.txt";
+                pathName = Path.Combine(dirName, variable2MappingTextFile);
                 if (!File.Exists(pathName)) {
                     isOk = CreateVariableMapping2txtFile(dirName, projectName);
                 }
@@ -415,11 +415,11 @@ namespace krona
             StreamWriter sw = null;
             string newVariable2MapFileName = null;
             try {
-                var akDir = new DirectoryInfo(dirName);
-				var dirFasqQual = akDir.Parent.GetDirectories("fasta-qual-mapping-files")[0];
-				var fiMapping2 = dirFasqQual.GetFiles("*mapping2.txt")[0];
+                var analysisDir = new DirectoryInfo(dirName);
+				var fastaQualDir = analysisDir.Parent.GetDirectories("fasta-qual-mapping-files")[0];
+				var fiMapping2 = fastaQualDir.GetFiles("*mapping2.txt")[0];
 
-                newVariable2MapFileName = Path.Combine(akDir.FullName, ProjectName + "-variable-mapping2.txt");
+                newVariable2MapFileName = Path.Combine(analysisDir.FullName, ProjectName + "-variable-mapping2.txt");
 
                 sr = new StreamReader(fiMapping2.FullName);
                 sw = new StreamWriter(newVariable2MapFileName);
@@ -467,22 +467,22 @@ namespace krona
         }
         private void GetBlanksFromDataFile()
         {
-            DataTable dtm8 = ParseTabFileToDataTable(txtBox_OTUtxtFileName.Text, "OTU", new List<string>(), true);
-            int nanameless = 0;
+            DataTable otuTable = ParseTabFileToDataTable(txtBox_OTUtxtFileName.Text, "OTU", new List<string>(), true);
+            int numberOfBlankColumns = 0;
 
-            DataRow firstRow = dtm8.Rows[0];
-            foreach (DataColumn col in dtm8.Columns)
+            DataRow firstRow = otuTable.Rows[0];
+            foreach (DataColumn col in otuTable.Columns)
             {
-                if (firstRow[col] == "") nanameless++;
+                if (firstRow[col] == "") numberOfBlankColumns++;
             }
 
-            txtBox_numberOfBlanks.Text = nanameless.ToString();
+            txtBox_numberOfBlanks.Text = numberOfBlankColumns.ToString();
 
         }
         private DataTable ParseTabFileToDataTable(string TabFile, string tablename, List<string> fields, bool useHeader)
         {
             DataTable dt = new DataTable(tablename);
-            bool IsFirst = false;
+            bool headerRead = false;
 
             using (StreamReader Reader = new StreamReader(TabFile))
             {
@@ -490,7 +490,7 @@ namespace krona
                 {
                     string line = string.Empty;
 
-                    if (IsFirst == false)
+                    if (headerRead == false)
                     {
                         if (useHeader)
                         {
@@ -503,12 +503,12 @@ namespace krona
                         }
                         else
                         {
-                            foreach (string filed in fields)
+                            foreach (string field in fields)
                             {
-                                dt.Columns.Add(filed);
+                                dt.Columns.Add(field);
                             }
                         }
-                        IsFirst = true;
+                        headerRead = true;
                         continue;
                     }
 

@@ -28,13 +28,13 @@ namespace krona
         private DataTable ParseTabFileToDataTable(String TabFile, String tablename, List<String> fields, Boolean useHeader)
         {
             DataTable OutTable = new DataTable(tablename);
-            Boolean isFirstLine = false;
+            Boolean headerRead = false;
             using (StreamReader srReader = new StreamReader(TabFile))
             {
                 while (!srReader.EndOfStream)
                 {
                     String inLine;
-                    if (!isFirstLine)
+                    if (!headerRead)
                     {
                         if (useHeader)
                         {
@@ -54,7 +54,7 @@ namespace krona
                                 OutTable.Columns.Add(fieldname);
                             }
                         }
-                        isFirstLine = true;
+                        headerRead = true;
                     }
                     else
                     {
@@ -131,14 +131,14 @@ namespace krona
         {
             grdMapData.RefreshEdit();
 
-            var rowVal1 = Convert.ToString(grdMapData["#SampleID", e.RowIndex].Value);
-            var rowVal2 = Convert.ToString(grdMapData["Groups", e.RowIndex].Value);
+            var sampleId = Convert.ToString(grdMapData["#SampleID", e.RowIndex].Value);
+            var groupName = Convert.ToString(grdMapData["Groups", e.RowIndex].Value);
 
-            String strSearch = String.Format("[#SampleID] = '{0}'", rowVal1.Replace("'", "''"));
+            String strSearch = String.Format("[#SampleID] = '{0}'", sampleId.Replace("'", "''"));
             DataRow[] dtRows = dtMapping.Select(strSearch);
             foreach (DataRow currentRow in dtRows)
             {
-                currentRow["Groups"] = rowVal2;
+                currentRow["Groups"] = groupName;
             }
 
             grdMapData.Refresh();

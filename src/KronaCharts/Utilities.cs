@@ -188,12 +188,12 @@ namespace krona
                 return null;
             }
             
-            string[] temp = line.Split( SemiColon, StringSplitOptions.RemoveEmptyEntries );
+            string[] partsOfLine = line.Split( SemiColon, StringSplitOptions.RemoveEmptyEntries );
 
-           int totalNumberOfRanksTemp = temp.Count(t => { return t.Contains("__"); });
+           int totalNumberOfRanks = partsOfLine.Count(t => { return t.Contains("__"); });
 
-            _numberOfBasicRanksOnLineBeingProcessed = Utilities.CountNumberOfBasicRanks( temp );
-            _numberOfNonBasicRanksOnLineBeingProcessed = totalNumberOfRanksTemp - _numberOfBasicRanksOnLineBeingProcessed;
+            _numberOfBasicRanksOnLineBeingProcessed = Utilities.CountNumberOfBasicRanks( partsOfLine );
+            _numberOfNonBasicRanksOnLineBeingProcessed = totalNumberOfRanks - _numberOfBasicRanksOnLineBeingProcessed;
 
             int res_length = _numberOfNonBasicRanksOnLineBeingProcessed + 1;
 
@@ -212,45 +212,45 @@ namespace krona
 
             int countBasicRanksSoFar = 0;
 
-            foreach ( string t in temp )
+            foreach ( string t in partsOfLine )
             {
                 if ( t.Contains("__") )
                 {
-                    string t2 = t.ToLower().Trim( ' ' );
+                    string rank = t.ToLower().Trim( ' ' );
 
                     int index = 0;
 
-                    if ( t2.StartsWith( "k__" ) )
+                    if ( rank.StartsWith( "k__" ) )
                     {
                         index = 1; countBasicRanksSoFar++;
                     }
 
-                    else if ( t2.StartsWith( "p__" ) )
+                    else if ( rank.StartsWith( "p__" ) )
                     {
                         index = 2; countBasicRanksSoFar++;
                     }
 
-                        else  if ( t2.StartsWith( "c__" ) )
+                        else  if ( rank.StartsWith( "c__" ) )
                         {
                         index = 3; countBasicRanksSoFar++;
                         }
 
-                        else if ( t2.StartsWith( "o__" ) )
+                        else if ( rank.StartsWith( "o__" ) )
                         {
                         index = 4; countBasicRanksSoFar++;
                         }
 
-                        else if ( t2.StartsWith( "f__" ) )
+                        else if ( rank.StartsWith( "f__" ) )
                         {
                         index = 5; countBasicRanksSoFar++;
                         }
 
-                        else if ( t2.StartsWith( "g__" ) )
+                        else if ( rank.StartsWith( "g__" ) )
                         {
                         index = 6; countBasicRanksSoFar++;
                         }
 
-                        else if ( t2.StartsWith( "s__" ) )
+                        else if ( rank.StartsWith( "s__" ) )
                         {
                         index = 7; countBasicRanksSoFar++;
                         }
@@ -273,11 +273,11 @@ namespace krona
                         index = count++;
                         }
 
-                        res[index] = t2;
+                        res[index] = rank;
                 }
             }
 
-            res[0] = temp[0];
+            res[0] = partsOfLine[0];
 
             return res;
         }

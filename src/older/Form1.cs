@@ -129,10 +129,10 @@ namespace krona
 				
 			var worksheetName = workSheetX.Name;
 			
-            if (worksheetName != Utilities._WorkSheetKrona)
+            if (worksheetName != Utilities.KRONA)
             {
                 msg = string.Format("The workbook {0} must have exactly one worksheet{1}named {2}"
-                                    , localExcelKronaMacrofilePath, Environment.NewLine, Utilities._WorkSheetKrona);
+                                    , localExcelKronaMacrofilePath, Environment.NewLine, Utilities.KRONA);
                 MessageBox.Show(msg);
                 workBookKronaWithMacro.Close(false, Type.Missing, Type.Missing);
                 oAppKronaMacrofile.Quit();
@@ -386,13 +386,13 @@ private void exitToolStripMenuItem1_Click(object sender, EventArgs e)
 
 private void helpToolStripMenuItem1_Click(object sender, EventArgs e)
 	{
-	HelpForm hp = new HelpForm();
-        hp.Show();
+	HelpForm helpForm = new HelpForm();
+        helpForm.Show();
 	}
 private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
 	{
-	AboutBox1 hp = new AboutBox1();
-       hp.ShowDialog();
+	AboutBox1 aboutBox = new AboutBox1();
+       aboutBox.ShowDialog();
 	}
 private void cb_ByGroups_CheckedChanged(object sender, EventArgs e)
         {
@@ -434,15 +434,15 @@ private FileInfo CopyEmbeddedExcelFile()
 private Excel.Workbook GetEmbeddedExcelFile()
         {
             //EXTRACTING EMBEDDED RESOURCE FOR READING
-            string void_TemporaryName = System.IO.Path.GetTempFileName();
+            string temporaryName = System.IO.Path.GetTempFileName();
             Assembly myAssembly = Assembly.GetExecutingAssembly();
             Stream myStream2 = myAssembly.GetManifestResourceStream(@"krona.Krona.xls");
             BinaryReader streamReader = new BinaryReader(myStream2);
             byte[] bytes = streamReader.ReadBytes((int)myStream2.Length);
-            System.IO.File.WriteAllBytes(void_TemporaryName, bytes);
+            System.IO.File.WriteAllBytes(temporaryName, bytes);
             Excel.Application myExcelApplicationFile = new Excel.Application();
             Excel.Workbook myEmbeddedKronaWorkbook = myExcelApplicationFile.Workbooks.Open(
-              void_TemporaryName, 0, false, Type.Missing, Type.Missing, Type.Missing,
+              temporaryName, 0, false, Type.Missing, Type.Missing, Type.Missing,
               false, Excel.XlPlatform.xlWindows, Type.Missing, true, false, Type.Missing, false, false, false);
             return (myEmbeddedKronaWorkbook);
         }//GetEmbeddedExcelFile()
@@ -514,25 +514,25 @@ private bool CreateVariableMapping2txtFile(string dirName, string ProjectName)
                 streamReader = new StreamReader(fileInfo.FullName);
                 streamWriter = new StreamWriter(varMap);
 
-                string zeLine = null;
+                string line = null;
 
                 string[] words = new string[7];
 
                 while (!streamReader.EndOfStream)
                 {
 
-                    zeLine = streamReader.ReadLine();
+                    line = streamReader.ReadLine();
 
-                    if (zeLine.StartsWith("#"))
+                    if (line.StartsWith("#"))
                     {
-                        words = zeLine.Split(new char[] { '\t' });
+                        words = line.Split(new char[] { '\t' });
 
                         streamWriter.WriteLine(string.Format("{0}\t{1}\t{2}\t{3}\tGroups\t{4}\t{5}", words[0], words[1], words[2], words[3], words[4], words[5]));
 
                     }
                     else
                     {
-                        words = zeLine.Split(new char[] { '\t' });
+                        words = line.Split(new char[] { '\t' });
 
                         streamWriter.WriteLine(string.Format("{0}\t{1}\t{2}\t{3}\t \t{4}\t{5}", words[0], words[1], words[2], words[3], words[4], words[5]));
 
@@ -570,15 +570,15 @@ private void exitToolStripMenuItem1_Click_1(object sender, EventArgs e)
 
 private void helpToolStripMenuItem1_Click_1(object sender, EventArgs e)
  {
-            HelpForm hp = new HelpForm();
-            hp.Show();  
+            HelpForm helpForm = new HelpForm();
+            helpForm.Show();  
 
  }
 
 private void aboutToolStripMenuItem_Click_1(object sender, EventArgs e)
         {
-            AboutBox1 hp = new AboutBox1();
-            hp.ShowDialog();
+            AboutBox1 aboutBox = new AboutBox1();
+            aboutBox.ShowDialog();
 
         }
 
