@@ -80,7 +80,7 @@ namespace krona
                 MessageBox.Show(msg);
                 return;
             }
-            Utilities.NUMBER_OF_COLUMNS_BEFORE_FREQUENCY_OF_1ST_SAMPLE_ID_AFTER_REMOVING_BLANK_COLUMNS = 7 - Utilities.NUMBER_OF_BLANK_COLUMNS_BETWEEN__2ND_AND_8th_Columns;
+            Utilities.NUMBER_OF_COLUMNS_BEFORE_FREQUENCY_OF_1ST_SAMPLE_ID_AFTER_REMOVING_BLANK_COLUMNS = Utilities.NUMBER_OF_COLUMNS_BEFORE_FREQUENCY_OF_1ST_SAMPLE_ID - Utilities.NUMBER_OF_BLANK_COLUMNS_BETWEEN__2ND_AND_8th_Columns;
 
             string KronaDirectory = Path.GetDirectoryName(Application.ExecutablePath);
 			string kronaGeneratedExcelFilename = Path.Combine(KronaDirectory, "Krona.xlsm");
@@ -173,7 +173,7 @@ namespace krona
 
 			Utilities._listOfSampleIDsFromOtuFile = OTUs.GetListOfSampleIDsFromOtuFile(line);
 
-			int nColumnsInFirstLineOfOtuFile = 7 + Utilities._listOfSampleIDsFromOtuFile.Count;
+			int nColumnsInFirstLineOfOtuFile = Utilities.NUMBER_OF_COLUMNS_BEFORE_FREQUENCY_OF_1ST_SAMPLE_ID + Utilities._listOfSampleIDsFromOtuFile.Count;
 
 			bool isOk;
 			if (cb_ByGroups.Checked) {
@@ -230,7 +230,7 @@ namespace krona
 
 				myWorkSheet = OTUs.GetWorkSheetOfKingdom(_myWorkSheets, kingdomName);
 				int numberOfOtusInKingdom = Utilities.kingdomsFoundInOtuTxtFile[kingdomName];
-				int nLineOfKingDom = 6 + numberOfOtusInKingdom;
+				int nLineOfKingDom = Utilities.NUMBER_OF_LINES_BEFORE_FIRST_LINE_WITH_INFO_FROM_OTU_TXT_FILE + numberOfOtusInKingdom;
                 string otuId = splitColumns[0];
 				myWorkSheet.Cells[nLineOfKingDom, 1] = otuId;
                 double aggregateFrequency = OTUs.AddFrequenciesOfSampleIds(splitColumns, Utilities.NUMBER_OF_COLUMNS_BEFORE_FREQUENCY_OF_1ST_SAMPLE_ID_AFTER_REMOVING_BLANK_COLUMNS);
@@ -324,7 +324,7 @@ namespace krona
             bool containsExcelFile = false;
 
             //Check exe directory to see if .xlsm file already exists
-            foreach (FileInfo file in exeFile.Directory.GetFiles("Krona" + ".xlsm"))
+            foreach (FileInfo file in exeFile.Directory.GetFiles("Krona.xlsm"))
             {
                 containsExcelFile = true;
             }
@@ -334,11 +334,11 @@ namespace krona
             {
                 Assembly myAssembly;
                 myAssembly = Assembly.GetExecutingAssembly();
-                using (Stream myStream = myAssembly.GetManifestResourceStream("krona." + "Krona" + ".xlsm"))
+                using (Stream myStream = myAssembly.GetManifestResourceStream("krona.Krona.xlsm"))
                 {
                     StreamReader myFileReader = new StreamReader(myStream);
                     using (System.IO.FileStream fs = new
-                    System.IO.FileStream(Path.Combine(exeFile.Directory.FullName, "Krona" + ".xlsm"), System.IO.FileMode.Create))
+                    System.IO.FileStream(Path.Combine(exeFile.Directory.FullName, "Krona.xlsm"), System.IO.FileMode.Create))
                     {
                         int b = myStream.ReadByte();
 
@@ -350,7 +350,7 @@ namespace krona
                         fs.Close();
                     }
                 }
-                excelFile = new FileInfo(Path.Combine(exeFile.Directory.FullName, "Krona" + ".xlsm"));
+                excelFile = new FileInfo(Path.Combine(exeFile.Directory.FullName, "Krona.xlsm"));
             }
             return excelFile;
         }
@@ -360,7 +360,7 @@ namespace krona
             string tmpPath = Path.GetTempFileName();
             Assembly myAssembly = Assembly.GetExecutingAssembly();
             //krona is folder with embedded resource, and Krona.xls is that resource
-            Stream myStream = myAssembly.GetManifestResourceStream("krona." + "Krona" + ".xls");
+            Stream myStream = myAssembly.GetManifestResourceStream("krona.Krona.xls");
             BinaryReader myFileReader = new BinaryReader(myStream);
 
             byte[] bytes = myFileReader.ReadBytes((int)myStream.Length);

@@ -20,8 +20,8 @@ namespace krona
         public static List<String> GetListOfSampleIDsFromOtuFile(String lineWithSampleIdsFromOtuFile)
         {
             String[] elementsOfLine1 = lineWithSampleIdsFromOtuFile.Split(Utilities._separatorTab, StringSplitOptions.RemoveEmptyEntries);
-            List<String> sampleIDs = new List<String>(elementsOfLine1.Length - 7);
-            for (int i = 7; i < elementsOfLine1.Length; ++i)
+            List<String> sampleIDs = new List<String>(elementsOfLine1.Length - Utilities.NUMBER_OF_COLUMNS_BEFORE_FREQUENCY_OF_1ST_SAMPLE_ID);
+            for (int i = Utilities.NUMBER_OF_COLUMNS_BEFORE_FREQUENCY_OF_1ST_SAMPLE_ID; i < elementsOfLine1.Length; ++i)
             {
                 sampleIDs.Add(elementsOfLine1[i]);
             }
@@ -141,7 +141,7 @@ namespace krona
                     Worksheet mWsheet = myWorkSheets[sampleIdNameOfWorkSheet];
                     int numberOfEntries = Utilities.sampleIdOrGroupNameToWorksheet[sampleIdNameOfWorkSheet];
                     ++numberOfEntries;                
-                    int lineIndexToStartOverWriting = 6 + numberOfEntries;
+                    int lineIndexToStartOverWriting = Utilities.NUMBER_OF_LINES_BEFORE_FIRST_LINE_WITH_INFO_FROM_OTU_TXT_FILE + numberOfEntries;
                     mWsheet.Cells[lineIndexToStartOverWriting, 1] = mOtuId;
                     mWsheet.Cells[lineIndexToStartOverWriting, 2] = d;
                     WriteLineageOnCellsOfKronaChartOnLinelinenumber(levels, mWsheet, lineIndexToStartOverWriting);
@@ -364,7 +364,7 @@ namespace krona
                     int numberOfEntriesJ = Utilities.sampleIdOrGroupNameToWorksheet[nameOfGroupWorksheetJ];
                     ++numberOfEntriesJ;
                     Utilities.sampleIdOrGroupNameToWorksheet[nameOfGroupWorksheetJ] = numberOfEntriesJ;
-                    int lineIndexToStartOverWriting = 6 + numberOfEntriesJ;
+                    int lineIndexToStartOverWriting = Utilities.NUMBER_OF_LINES_BEFORE_FIRST_LINE_WITH_INFO_FROM_OTU_TXT_FILE + numberOfEntriesJ;
                     mWsheet.Cells[lineIndexToStartOverWriting, 1] = mOtuId;
                     mWsheet.Cells[lineIndexToStartOverWriting, 2] = totalFrequencyForGroupNameJ;
                     WriteLineageOnCellsOfKronaChartOnLinelinenumber(levels, mWsheet, lineIndexToStartOverWriting);

@@ -61,7 +61,7 @@ namespace krona
 
 
 
-        public const int SEVEN = 7;
+        public const int NUMBER_OF_COLUMNS_BEFORE_FREQUENCY_OF_1ST_SAMPLE_ID = 7;
 
         
 

@@ -94,7 +94,7 @@ namespace krona
 
             }
 				
-        Utilities.NUMBER_OF_COLUMNS_BEFORE_FREQUENCY_OF_1ST_SAMPLE_ID_AFTER_REMOVING_BLANK_COLUMNS = 7 - Utilities.NUMBER_OF_BLANK_COLUMNS_BETWEEN__2ND_AND_8th_Columns;
+        Utilities.NUMBER_OF_COLUMNS_BEFORE_FREQUENCY_OF_1ST_SAMPLE_ID_AFTER_REMOVING_BLANK_COLUMNS = Utilities.NUMBER_OF_COLUMNS_BEFORE_FREQUENCY_OF_1ST_SAMPLE_ID - Utilities.NUMBER_OF_BLANK_COLUMNS_BETWEEN__2ND_AND_8th_Columns;
 		var localPath = System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath);
             var localExcelKronaMacrofilePath = System.IO.Path.Combine(localPath, "Krona.xlsm");
             textBox_Kingdoms.AppendText("Krona.xlsm will be read from " + localPath);
@@ -214,7 +214,7 @@ namespace krona
             int linenumber = 1;
 				
 				Utilities._listOfSampleIDsFromOtuFile	 = OTUs.GetListOfSampleIDsFromOtuFile(line);
-            int requiredNumberOfColumns = 7 + Utilities._listOfSampleIDsFromOtuFile.Count;
+            int requiredNumberOfColumns = Utilities.NUMBER_OF_COLUMNS_BEFORE_FREQUENCY_OF_1ST_SAMPLE_ID + Utilities._listOfSampleIDsFromOtuFile.Count;
 					
 				bool hasValidWorkSheets;
 					
@@ -288,7 +288,7 @@ int countersForLinesWithoutTaxon=0;
 					workSheetX = OTUs.GetWorkSheetOfKingdom(_myWorkSheets, kingdomName);
 						
 					int numberOfOtusIncludedInWorkSheetX = Utilities.kingdomsFoundInOtuTxtFile[kingdomName];
-					int indexOftaxonomicRowOfKronaChartForOtuInLogicalTable = 6 + numberOfOtusIncludedInWorkSheetX;
+					int indexOftaxonomicRowOfKronaChartForOtuInLogicalTable = Utilities.NUMBER_OF_LINES_BEFORE_FIRST_LINE_WITH_INFO_FROM_OTU_TXT_FILE + numberOfOtusIncludedInWorkSheetX;
 					
 					string rowId = words[0];
 					workSheetX.Cells[indexOftaxonomicRowOfKronaChartForOtuInLogicalTable, 1] = rowId;
