@@ -169,7 +169,6 @@ namespace krona
 			}
 
 			var line = sr.ReadLine();  //skip first line which contains column title
-			int nLine = 1;
 
 			Utilities._listOfSampleIDsFromOtuFile = OTUs.GetListOfSampleIDsFromOtuFile(line);
 
@@ -199,7 +198,6 @@ namespace krona
             string percentOfAnalyzedTextFileSoFar;
 			
 			while ((line = sr.ReadLine())!=null) {
-				nLine++;
                 percentOfAnalyzedTextFileSoFar = string.Format("{0:f2}%", 100d*sr.BaseStream.Position / sr.BaseStream.Length);
                 Utilities.ConsoleWrite(textBox_Kingdoms, string.Format("{0}-->Processing: {1}<--{0}", percentOfAnalyzedTextFileSoFar, otuFileName));
 
@@ -249,10 +247,6 @@ namespace krona
 			sr.Close ();
             Utilities.resetTextBoxMultiLineProperty(textBox_Kingdoms, true);
 
-            int numberOfKorona_WorkSheets = Utilities.kingdomsFoundInOtuTxtFile.Count;
-            int numberOf_OtuIdToSampleIdsToGroup_WorkSheets = numberOfKorona_WorkSheets + 1;
-            
-            string deletableWorkSheet = _myWorkSheets[numberOf_OtuIdToSampleIdsToGroup_WorkSheets].Name;
 			((Excel.Worksheet)_myWorkSheets["Krona"]).Delete();
 			
 			string outPathFileName = Path.Combine(Utilities._selectedDirectory, ProjectName + "-Krona.xlsm");
@@ -336,7 +330,6 @@ namespace krona
                 myAssembly = Assembly.GetExecutingAssembly();
                 using (Stream myStream = myAssembly.GetManifestResourceStream("krona.Krona.xlsm"))
                 {
-                    StreamReader myFileReader = new StreamReader(myStream);
                     using (System.IO.FileStream fs = new
                     System.IO.FileStream(Path.Combine(exeFile.Directory.FullName, "Krona.xlsm"), System.IO.FileMode.Create))
                     {
@@ -424,7 +417,7 @@ namespace krona
                 sr = new StreamReader(fiMapping2.FullName);
                 sw = new StreamWriter(newVariable2MapFileName);
                 string line = null;
-                var lineColumns = new string[7];
+                string[] lineColumns;
 
                 while (!sr.EndOfStream) {
                     line = sr.ReadLine();

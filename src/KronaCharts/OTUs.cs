@@ -247,7 +247,6 @@ namespace krona
 
             msg = String.Format("{0} \t Lines read from \n\t\t{1}\n", lineNumber, variableMappingTextFileName);
             text_box_kingdoms.AppendText(msg);
-            int numberOfLinesLoadedInMemory = Utilities._mappingTextDictionary.Count;
             msg = String.Format("\tsampleId--> line of metafile loaded into memory from \n\t\t{0}\n",
                 variableMappingTextFileName);
             text_box_kingdoms.AppendText(msg);
@@ -318,9 +317,7 @@ namespace krona
             }
             String lineForsId = Utilities._mappingTextDictionary[sIdOrGroups];
             String[] partsOfLineForSampleId = lineForsId.Split(new char[] { '\t' });
-            String groupNameNumberI = "";
-            groupNameNumberI = partsOfLineForSampleId[i + Utilities._barcodenameIndex];
-            return groupNameNumberI;
+            return partsOfLineForSampleId[i + Utilities._barcodenameIndex];
         }//////////////////////////////////////////////////////////////////////Method --> GetIthGroupForSampleId()  ENDS HERE.
 
         //////////////////////////////////////////////////////////////////////Method --> void WriteLineageInWorksheetsOfGroupsOfSampleIdsIfFrequencyIsNonZero(string[] partsOfLine, Sheets myWorkSheets, int start)
@@ -359,11 +356,10 @@ namespace krona
                 double totalFrequencyForGroupNameJ = Utilities.groupNameToTotalFrequenciesForAnOtu[groupNameJ];
                 if (Math.Abs(totalFrequencyForGroupNameJ - 0) > Double.Epsilon)
                 {
-                    String nameOfGroupWorksheetJ = groupNameJ;
-                    Worksheet mWsheet = myWorkSheets[nameOfGroupWorksheetJ];
-                    int numberOfEntriesJ = Utilities.sampleIdOrGroupNameToWorksheet[nameOfGroupWorksheetJ];
+                    Worksheet mWsheet = myWorkSheets[groupNameJ];
+                    int numberOfEntriesJ = Utilities.sampleIdOrGroupNameToWorksheet[groupNameJ];
                     ++numberOfEntriesJ;
-                    Utilities.sampleIdOrGroupNameToWorksheet[nameOfGroupWorksheetJ] = numberOfEntriesJ;
+                    Utilities.sampleIdOrGroupNameToWorksheet[groupNameJ] = numberOfEntriesJ;
                     int lineIndexToStartOverWriting = Utilities.NUMBER_OF_LINES_BEFORE_FIRST_LINE_WITH_INFO_FROM_OTU_TXT_FILE + numberOfEntriesJ;
                     mWsheet.Cells[lineIndexToStartOverWriting, 1] = mOtuId;
                     mWsheet.Cells[lineIndexToStartOverWriting, 2] = totalFrequencyForGroupNameJ;

@@ -210,8 +210,6 @@ namespace krona
             }
 
             string line = sr.ReadLine();
-
-            int linenumber = 1;
 				
 				Utilities._listOfSampleIDsFromOtuFile	 = OTUs.GetListOfSampleIDsFromOtuFile(line);
             int requiredNumberOfColumns = Utilities.NUMBER_OF_COLUMNS_BEFORE_FREQUENCY_OF_1ST_SAMPLE_ID + Utilities._listOfSampleIDsFromOtuFile.Count;
@@ -244,7 +242,6 @@ string percentProgress;
 int countersForLinesWithoutTaxon=0;
 				while ((line = sr.ReadLine()) != null)
 				{
-					linenumber++;
 					percentProgress=String.Format("{0:f2}%",100 * (sr.BaseStream.Position / (double)sr.BaseStream.Length));
                     Utilities.ConsoleWrite(textBox_Kingdoms,String.Format("{0}-->Processing: {1}<--{0}",percentProgress,inFile));
 
@@ -320,11 +317,6 @@ OTUs.WriteLineageOnCellsOfKronaChartOnLinelinenumber(wellDefinedRanksOfLineage,w
 					sr.Close();
 				
                 Utilities.resetTextBoxMultiLineProperty(textBox_Kingdoms, true);
-
-                int NumberOfKingdomsofTaxaFoundInFile =Utilities.kingdomsFoundInOtuTxtFile.Count;
-                	
-                int lastWorkSheet = 1+NumberOfKingdomsofTaxaFoundInFile ;
-                string workSheetName = _myWorkSheets[lastWorkSheet].Name;
 
                 ((Excel.Worksheet)_myWorkSheets["Krona"]).Delete();
 				
@@ -415,7 +407,6 @@ private FileInfo CopyEmbeddedExcelFile()
                 Assembly myAssembly = Assembly.GetExecutingAssembly();
                 using (Stream myStream = myAssembly.GetManifestResourceStream(@"krona.Krona.xlsm"))
                 {
-                    StreamReader streamReader = new StreamReader(myStream);
                     using (var outputStream = new FileStream((myAppFilePath.Directory.FullName + "\\" + "Krona.xlsm"), FileMode.Create))
                     {
                         int data = myStream.ReadByte();
@@ -516,7 +507,7 @@ private bool CreateVariableMapping2txtFile(string dirName, string ProjectName)
 
                 string line = null;
 
-                string[] words = new string[7];
+                string[] words;
 
                 while (!streamReader.EndOfStream)
                 {
