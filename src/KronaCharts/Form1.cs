@@ -234,7 +234,7 @@ namespace krona
                 double aggregateFrequency = OTUs.AddFrequenciesOfSampleIds(splitColumns, Utilities.NUMBER_OF_COLUMNS_BEFORE_FREQUENCY_OF_1ST_SAMPLE_ID_AFTER_REMOVING_BLANK_COLUMNS);
 				myWorkSheet.Cells[nLineOfKingDom, 2] = aggregateFrequency;
 
-				OTUs.WriteLineageOnCellsOfKronaChartOnLinelinenumber(allRanks, myWorkSheet, nLineOfKingDom);
+				OTUs.WriteLineageOnCellsOfKronaChartOnLine(allRanks, myWorkSheet, nLineOfKingDom);
 
 				if (!cb_ByGroups.Checked) {
 					OTUs.WriteLineageInWorksheetsOfSampleIdsIfFrequencyIsNonZero(splitColumns, _myWorkSheets, Utilities.NUMBER_OF_COLUMNS_BEFORE_FREQUENCY_OF_1ST_SAMPLE_ID_AFTER_REMOVING_BLANK_COLUMNS);

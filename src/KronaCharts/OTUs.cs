@@ -47,10 +47,10 @@ namespace krona
             return totalThisOtuFreq;
         }//////////////////////////////////////////////////////////////////////Method --> AddFrequenciesOfSampleIds() ENDS HERE.
 
-        //////////////////////////////////////////////////////////////////////Method --> void WriteLineageOnCellsOfKronaChartOnLinelinenumber(string[] taxonomy, Worksheet mWsheet, int lineNumber)
+        //////////////////////////////////////////////////////////////////////Method --> void WriteLineageOnCellsOfKronaChartOnLine(string[] taxonomy, Worksheet mWsheet, int lineNumber)
         //This method writes lineage data for each taxonomic rank, if available, to the corresponting colum for that rank in the Krona.xls file.
 
-        public static void WriteLineageOnCellsOfKronaChartOnLinelinenumber(string[] taxonomy, Worksheet mWsheet, int lineNumber)
+        public static void WriteLineageOnCellsOfKronaChartOnLine(string[] taxonomy, Worksheet mWsheet, int lineNumber)
         {
             for (int column = 1; column <= Utilities._selectedIndexToLimitOfTaxonNamesDesiredIfAny; ++column)
             {
@@ -60,7 +60,7 @@ namespace krona
                 }
 
             }
-        }//////////////////////////////////////////////////////////////////////Method --> WriteLineageOnCellsOfKronaChartOnLinelinenumber() ENDS HERE.
+        }//////////////////////////////////////////////////////////////////////Method --> WriteLineageOnCellsOfKronaChartOnLine() ENDS HERE.
 
 
         //////////////////////////////////////////////////////////////////////Method --> Worksheet GetWorkSheetOfKingdom(Sheets myWorkSheets, String kingdomName)
@@ -144,7 +144,7 @@ namespace krona
                     int lineIndexToStartOverWriting = Utilities.NUMBER_OF_LINES_BEFORE_FIRST_LINE_WITH_INFO_FROM_OTU_TXT_FILE + numberOfEntries;
                     mWsheet.Cells[lineIndexToStartOverWriting, 1] = mOtuId;
                     mWsheet.Cells[lineIndexToStartOverWriting, 2] = d;
-                    WriteLineageOnCellsOfKronaChartOnLinelinenumber(levels, mWsheet, lineIndexToStartOverWriting);
+                    WriteLineageOnCellsOfKronaChartOnLine(levels, mWsheet, lineIndexToStartOverWriting);
                     Utilities.sampleIdOrGroupNameToWorksheet[sampleIdNameOfWorkSheet] = numberOfEntries;
                 }
 
@@ -363,7 +363,7 @@ namespace krona
                     int lineIndexToStartOverWriting = Utilities.NUMBER_OF_LINES_BEFORE_FIRST_LINE_WITH_INFO_FROM_OTU_TXT_FILE + numberOfEntriesJ;
                     mWsheet.Cells[lineIndexToStartOverWriting, 1] = mOtuId;
                     mWsheet.Cells[lineIndexToStartOverWriting, 2] = totalFrequencyForGroupNameJ;
-                    WriteLineageOnCellsOfKronaChartOnLinelinenumber(levels, mWsheet, lineIndexToStartOverWriting);
+                    WriteLineageOnCellsOfKronaChartOnLine(levels, mWsheet, lineIndexToStartOverWriting);
                 }
 
 

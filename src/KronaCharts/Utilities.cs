@@ -126,36 +126,36 @@ namespace krona
         }
 
 
-        public static bool KingdomNameIsValid(string kingdomandname)
+        public static bool KingdomNameIsValid(string kingdomName)
         {
-            if (kingdomandname.Contains(BACTERIA))
+            if (kingdomName.Contains(BACTERIA))
             {
-                return true;//true
+                return true;
             }
 
-            if (kingdomandname.Contains(EUKARYOTA))
+            if (kingdomName.Contains(EUKARYOTA))
             {
-                return true;//true
+                return true;
             }
 
-            if (kingdomandname.Contains(FUNGI))
+            if (kingdomName.Contains(FUNGI))
             {
-                return true;//true
+                return true;
             }
 
-            if (kingdomandname.Contains(ARCHAEA))
+            if (kingdomName.Contains(ARCHAEA))
             {
-                return true;//true
+                return true;
             }
 
-            if (kingdomandname.Contains(METAZOA))
+            if (kingdomName.Contains(METAZOA))
             {
-                return true;//true
+                return true;
             }
 
-            if (kingdomandname.Contains(VIRIDIPLANTAE))
+            if (kingdomName.Contains(VIRIDIPLANTAE))
             {
-                return true;//true
+                return true;
             }
 
             return false;

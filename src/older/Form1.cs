@@ -295,7 +295,7 @@ int countersForLinesWithoutTaxon=0;
 				workSheetX.Cells[indexOftaxonomicRowOfKronaChartForOtuInLogicalTable, 2] = frequencyOfOtu;
 				
 				//=== KRONACHART: increase chart data with connection to previous taxons =================
-OTUs.WriteLineageOnCellsOfKronaChartOnLinelinenumber(wellDefinedRanksOfLineage,workSheetX, indexOftaxonomicRowOfKronaChartForOtuInLogicalTable);
+OTUs.WriteLineageOnCellsOfKronaChartOnLine(wellDefinedRanksOfLineage,workSheetX, indexOftaxonomicRowOfKronaChartForOtuInLogicalTable);
 			
 			// !!!!!!!!!!!!!!!!!! PUT THE ROW into WORKSHEET CORRESPONDING TO THE SAMPLE ID WHERE FREQUENCY IS > 0
 
