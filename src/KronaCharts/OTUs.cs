@@ -65,7 +65,7 @@ namespace krona
 
         //////////////////////////////////////////////////////////////////////Method --> Worksheet GetWorkSheetOfKingdom(Sheets myWorkSheets, String kingdomName)
         //This method gets a worksheet which will hold all data for a kingdom name. The method uses a global 
-        //Dictionary<String, Int32> called "kingdomsFoundInOtuTxtFile" which keeps count of kingdom names found in Clist.txt.
+        //Dictionary<String, Int32> called "kingdomsFoundInOtuTxtFile" which keeps count of kingdom names found in OTU.txt.
         public static Worksheet GetWorkSheetOfKingdom(Sheets myWorkSheets, String kingdomName)
         {
             int numberOfTimesKingdomNameOccurred;
