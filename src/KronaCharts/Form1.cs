@@ -340,7 +340,6 @@ namespace krona
                             fs.WriteByte((byte)b);
                             b = myStream.ReadByte();
                         }
-                        fs.Close();
                     }
                 }
                 excelFile = new FileInfo(Path.Combine(exeFile.Directory.FullName, "Krona.xlsm"));
@@ -525,8 +524,6 @@ namespace krona
 
                     dt.Rows.Add(dr);
                 }
-                Reader.Close();
-                Reader.Dispose();
             }
 
             return dt;

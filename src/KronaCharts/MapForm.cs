@@ -77,9 +77,6 @@ namespace krona
                         }
                     }
                 }
-
-                srReader.Close();
-                srReader.Dispose();
             }
 
             return OutTable;

@@ -415,7 +415,6 @@ private FileInfo CopyEmbeddedExcelFile()
                             outputStream.WriteByte((byte)data);  //Write for each byte
                         data = myStream.ReadByte();
                         }//while
-                        outputStream.Close();
                     }
                 }
                 locationOfKronaFile = new FileInfo(myAppFilePath.Directory.FullName + "\\" + "Krona.xlsm");
@@ -652,9 +651,6 @@ private DataTable ParseTabFileToDataTable(string TabFile, string tablename, List
                     }//if  (!string.IsNullOrEmpty(str))
                     }
                 }//while (!sr.EndOfStream)
-
-                sr.Close();
-                sr.Dispose();
             }
             return (dt);
         }//private void ParseTabFileToDataTable( string TabFile)

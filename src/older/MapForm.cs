@@ -69,8 +69,6 @@ namespace krona
                         dt.Rows.Add(newRow);
                     }
                 }
-                f.Close();
-                f.Dispose();
             }
 
             return dt;
